@@ -17,7 +17,6 @@
             public MainForm(string path)
             {
                 Text = "File tree";
-                ClientSize = new System.Drawing.Size(480, 600);
                 _ExternalApps = new ExternalApps.ExternalAppPaths(
                     System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "ExternalApps.txt"));
                 _MenuHandler = new PathMenuHandler { Form = this, path = path };
