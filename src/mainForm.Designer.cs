@@ -378,7 +378,7 @@
             public bool Contains(int value)
             {
                 var item = value;
-                return PABCSystem.NewSet<ulong>.@in(unchecked((uint)item), Set);    
+                return PABCSystem.NewSet<ulong>.@in(unchecked((ulong)item), Set);    
             }
             
             protected internal ULongSetMembership() {this.Initialize();}
@@ -671,17 +671,17 @@
                 if (System.IO.File.Exists(path))
                 {
                     var regex = new System.Text.RegularExpressions.Regex
-                        (@"^\w+\s*=\s*[A-Za-z]:(\\[\w\-+.]+)+\s*$");
+                        (@"^\w+\s*=\s*[A-Za-z]:(\\[\w\-+. ]+)+\s*$");
                     foreach (var line in System.IO.File.ReadAllLines(path))
                     {
                         var line1 = line;
                         var n = line1.IndexOf('#');
                         if (n != -1) line1 = line1.Substring(0, n);
-                        line1 = System.Text.RegularExpressions.Regex.Replace(line1, @"\s", "");
+                        line1 = System.Text.RegularExpressions.Regex.Replace(line1.Trim(), @"\s*=\s*", "=");
                         if (regex.IsMatch(line1))
                         {
                             var i = line1.IndexOf('=');
-                            _AppPaths.Add(line1.Substring(0, i), line1.Substring(i + 1));
+                            _AppPaths[line1.Substring(0, i)] = line1.Substring(i + 1);
                         }
                     }
                 }
@@ -759,7 +759,7 @@
             /// <summary>
             /// Индекс в системном списке
             /// </summary>
-            public System.IntPtr iIcon;
+            public int iIcon;
             public uint dwAttributes;
             /// <summary>
             /// Имя файла (без пути).

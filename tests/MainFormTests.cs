@@ -70,11 +70,13 @@
                     "# comment",
                     "notepad = C:\\Windows\\notepad.exe  # the editor",
                     "terminal = cmd.exe",
+                    "hexeditor = C:\\Program Files\\Hex\\hex.exe",
                 });
                 var apps = new ExternalApps.ExternalAppPaths(file);
                 Xunit.Assert.Equal("C:\\Windows\\notepad.exe", apps["notepad"]);
                 Xunit.Assert.Equal("", apps["terminal"]);
-                Xunit.Assert.Equal("", apps["hexeditor"]);
+                Xunit.Assert.Equal("C:\\Program Files\\Hex\\hex.exe", apps["hexeditor"]);
+                Xunit.Assert.Equal("", apps["explorer"]);
             }
         }
     }
