@@ -263,8 +263,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(byte value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(item, Set);    
+                return PABCSystem.NewSet<int>.@in(value, Set);
             }
             
             protected internal ByteSetMembership() {this.Initialize();}
@@ -282,8 +281,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(sbyte value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(item, Set);    
+                return PABCSystem.NewSet<int>.@in(value, Set);
             }
             
             protected internal SByteSetMembership() {this.Initialize();}
@@ -301,8 +299,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(short value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(item, Set);    
+                return PABCSystem.NewSet<int>.@in(value, Set);
             }
             
             protected internal ShortSetMembership() {this.Initialize();}
@@ -320,8 +317,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(ushort value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(item, Set);    
+                return PABCSystem.NewSet<int>.@in(value, Set);
             }
             
             protected internal UShortSetMembership() {this.Initialize();}
@@ -339,8 +335,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var item = value;
-                return PABCSystem.NewSet<uint>.@in(unchecked((uint)(item)), Set);    
+                return PABCSystem.NewSet<uint>.@in(unchecked((uint)value), Set);
             }
             
             protected internal UIntSetMembership() {this.Initialize();}
@@ -358,8 +353,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var item = value;
-                return PABCSystem.NewSet<long>.@in(item, Set);    
+                return PABCSystem.NewSet<long>.@in(value, Set);
             }
             
             protected internal LongSetMembership() {this.Initialize();}
@@ -377,8 +371,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var item = value;
-                return PABCSystem.NewSet<ulong>.@in(unchecked((ulong)item), Set);    
+                return PABCSystem.NewSet<ulong>.@in(unchecked((ulong)value), Set);
             }
             
             protected internal ULongSetMembership() {this.Initialize();}
@@ -396,8 +389,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(item, Set);    
+                return PABCSystem.NewSet<int>.@in(value, Set);
             }
             
             protected internal IntSetMembership() {this.Initialize();}
@@ -415,10 +407,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var ok = true;
-                var item = value;
-                return (item < 0 ? 0 : item <= 255 ? 1 : 0) != 0 && 
-                    ok && PABCSystem.NewSet<byte>.@in(unchecked((byte)(item)), Set);    
+                return value >= 0 && value <= byte.MaxValue && PABCSystem.NewSet<byte>.@in(unchecked((byte)value), Set);
             }
             
             protected internal ByteRangeSetMembership() {this.Initialize();}
@@ -436,8 +425,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(byte value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(item, Set);    
+                return PABCSystem.NewSet<int>.@in(value, Set);
             }
             
             protected internal ByteValueSetMembership() {this.Initialize();}
@@ -455,8 +443,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var item = value;
-                return PABCSystem.NewSet<long>.@in(item, Set);    
+                return PABCSystem.NewSet<long>.@in(value, Set);
             }
             
             protected internal IntToLongSetMembership() {this.Initialize();}
@@ -474,10 +461,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(long value)
             {
-                var ok = true;
-                var item = value;
-                return (item < 0 ? 0 : item <= 255 ? 1 : 0) != 0 && 
-                    ok && PABCSystem.NewSet<int>.@in(unchecked((int)(item)), Set);    
+                return value >= 0 && value <= byte.MaxValue && PABCSystem.NewSet<int>.@in(unchecked((int)value), Set);
             }
             
             protected internal LongRangeSetMembership() {this.Initialize();}
@@ -495,8 +479,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(item, Set);    
+                return PABCSystem.NewSet<int>.@in(value, Set);
             }
             
             protected internal IntSetContainer() {this.Initialize();}
@@ -514,8 +497,7 @@
             public void Initialize() {}
             public bool Contains(int value)
             {
-                var item = value;
-                return PABCSystem_implementation______.PABCSystem_implementation______.@in<int>(item, Items);    
+                return PABCSystem_implementation______.PABCSystem_implementation______.@in<int>(value, Items);
             }
             
             protected internal IntArrayMembership() {this.Initialize();}
@@ -533,10 +515,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var ok = true;
-                var item = value;
-                return (item < 0 ? 0 : item <= 255 ? 1 : 0) != 0 && 
-                    ok && PABCSystem.NewSet<byte>.@in(unchecked((byte)(item)), Set);    
+                return value >= 0 && value <= byte.MaxValue && PABCSystem.NewSet<byte>.@in(unchecked((byte)value), Set);
             }
             
             protected internal IntByteRangeSetMembership() {this.Initialize();}
@@ -554,8 +533,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(byte value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(item, Set);    
+                return PABCSystem.NewSet<int>.@in(value, Set);
             }
             
             protected internal ByteInIntSetMembership() {this.Initialize();}
@@ -573,8 +551,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(long value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(unchecked((int)(item)), Set);    
+                return PABCSystem.NewSet<int>.@in(unchecked((int)value), Set);
             }
             
             protected internal LongToIntSetMembership() {this.Initialize();}
@@ -592,10 +569,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var ok = true;
-                var item = value;
-                return (item < 0 ? 0 : item <= 255 ? 1 : 0) != 0 && 
-                    ok && PABCSystem.NewSet<long>.@in(item, Set);    
+                return value >= 0 && value <= byte.MaxValue && PABCSystem.NewSet<long>.@in(value, Set);
             }
             
             protected internal IntRangeLongSetMembership() {this.Initialize();}
@@ -613,8 +587,7 @@
             public void Initialize() {Set.df();}
             public bool Contains(int value)
             {
-                var item = value;
-                return PABCSystem.NewSet<int>.@in(item, Set);    
+                return PABCSystem.NewSet<int>.@in(value, Set);
             }
             
             protected internal IntSetFilter() {this.Initialize();}
@@ -632,8 +605,7 @@
             public void Initialize() {}
             public bool Contains(int value)
             {
-                var item = value;
-                return PABCSystem_implementation______.PABCSystem_implementation______.@in<int>(item, Items);    
+                return PABCSystem_implementation______.PABCSystem_implementation______.@in<int>(value, Items);
             }
             
             protected internal IntArrayFilter() {this.Initialize();}
