@@ -663,9 +663,7 @@
 
             internal string GetPath(string app)
             {
-                string res = "";
-                res = !_AppPaths.ContainsKey(app) ? string.Empty : _AppPaths[app];
-                return res;
+                return !_AppPaths.ContainsKey(app) ? string.Empty : _AppPaths[app];
             }
         }
     }
@@ -684,9 +682,7 @@
             public override int peek()
             {
                 if (!__RedirectIOMode_implementation______.__RedirectIOMode_implementation______.ReadlnSignalSended) __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.SendReadlnRequest();
-                var res = base.peek();
-                
-                return res;
+                return base.peek();
             }
 
             public override char read_symbol()
@@ -701,13 +697,10 @@
 
             public override string ReadLine()
             {
-                string res = "";
-                
                 if (!__RedirectIOMode_implementation______.__RedirectIOMode_implementation______.ReadlnSignalSended) __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.SendReadlnRequest();
-                var res0 = base.ReadLine();
+                var res = base.ReadLine();
                 __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.ReadlnSignalSended = false;
                 __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.LastReadSymbol = '\n';
-                res = res0;
                 
                 return res;
             }
@@ -835,8 +828,7 @@
 
             public int AddNodeToRoot()
             {
-                var res = RootHolder.root.Nodes.Add(node);
-                return res;
+                return RootHolder.root.Nodes.Add(node);
             }
         }
         
