@@ -128,7 +128,7 @@
                     {
                         if (need_sep)
                         {
-                            res.Write(',');
+                            res.Write(val_sep);
                         } else need_sep = true;
                         
                         Append(fi.GetValue(o), prev, res);
@@ -146,7 +146,7 @@
                         if (get == null) continue;
                         if (need_sep)
                         {
-                            res.Write(',');
+                            res.Write(val_sep);
                         } else need_sep = true;
                         object prop_val;
                         try
